@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvbeZo.LongTermPath
+{
+    /// <summary>
+    /// Orders paths by score ratio; passing false gives descending order.
+    /// </summary>
+    public class SnailPathValueComparer : IComparer<SnailPath>
+    {
+        private readonly int _ascending;
+        public SnailPathValueComparer(bool ascending)
+        {
+            _ascending = ascending ? 1 : -1;
+        }
+
+        /// <summary>
+        /// Throws if x is null.
+        /// </summary>
+        public int Compare(SnailPath? x, SnailPath? y)
+            => _ascending
+               * x?.TotalNormalizedScore.CompareTo(y?.TotalNormalizedScore)
+        ?? throw new NullReferenceException();
+    }
+}

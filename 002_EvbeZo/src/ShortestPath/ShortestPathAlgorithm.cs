@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using EvbeZo.Extensions;
+
+namespace EvbeZo.ShortestPath
+{
+    public class ShortestPathAlgorithm : IShortestPathAlgorithm
+    {
+        private readonly Board<int> _board;
+
+        public ShortestPathAlgorithm(Board<int> board)
+        {
+            _board = board ?? throw new ArgumentNullException(nameof(board));
+        }
+
+        /// <summary>
+        /// Best-first search over four-neighbour moves; each step costs 1, or 6 onto a bomb cell.
+        /// </summary>
+        public IPath<Coordinate> Find(Coordinate from, Coordinate to)
+        {
+            var distance = from.GetDistance(to);
+
+            // Same start and end yields the empty path, whose Count is 0.
+            if (distance == 0)
+            {
+                return EmptyPathCoordinates.Instance;
+            }
+
+            var openSetInformation = new List<ShortestPathNode>
+            {
+                new ShortestPathNode(0, distance, from)
+            };
+
+            var processed = new HashSet<Coordinate>();
+            while (openSetInformation.Any())
+            {
+                // Sort places the lowest estimated total last, so removing the last element takes
+                // the best node.
+                openSetInformation.Sort();
+                var cell = openSetInformation.Count - 1;
+                var cellInformation = openSetInformation[cell];
+                openSetInformation.RemoveAt(cell);
+
+                // A coordinate is marked processed when first reached and never revisited, even if
+                // a cheaper route to it appears later.
+                foreach (var adjacentPosition in _board.GetNeighbors(cellInformation.Coordinate)
+                    .Where(i => !i.IsWall() && i.Coordinate.IsInRange(_board.RowCount, _board.ColumnCount) && processed.Add(i.Coordinate))
+                    .Select(i => i.Coordinate))
+                {
+                    var heuristicCost = adjacentPosition.GetDistance(to);
+                    var addedDistance = _board[adjacentPosition].AddedDistance();
+                    var costSoFar = new ShortestPathNode(cellInformation.DistanceFromStart + addedDistance, heuristicCost,
+                        adjacentPosition) {Parent = cellInformation};
+
+                    // Returns as soon as the target is generated as a neighbour rather than when
+                    // it is expanded.
+                    if (heuristicCost == 0)
+                    {
+                        return new ShortestPathCoordinates(costSoFar);
+                    }
+
+                    openSetInformation.Add(costSoFar);
+                }
+            }
+
+            // No reachable target, for example when it is walled off, gives the empty path with
+            // Distance 0.
+            return EmptyPathCoordinates.Instance;
+        }
+    }
+}
