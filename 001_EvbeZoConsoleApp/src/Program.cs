@@ -65,7 +65,9 @@ namespace EvbeZo.ConsoleApp
             Cache cache;
             try
             {
-                cache = JsonConvert.DeserializeObject<Cache>(state.Message);
+                // An empty message or "null" deserializes to null, which also starts from an empty
+                // cache.
+                cache = JsonConvert.DeserializeObject<Cache>(state.Message) ?? new Cache();
             }
             catch
             {

@@ -39,7 +39,8 @@ namespace EvbeZo.Tests
         }
 
         [Theory]
-        [InlineData("-")]
+        [InlineData("-")] // not cache JSON: the deserializer throws
+        [InlineData("")] // a first turn: the deserializer gives null
         public void A_turn_prints_the_move_then_the_remaining_route(string message)
         {
             // The bot stands at column 5 row 5; the only point cell is two steps to its right.
