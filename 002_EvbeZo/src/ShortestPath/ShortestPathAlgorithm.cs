@@ -42,10 +42,15 @@ namespace EvbeZo.ShortestPath
                 var cellInformation = openSetInformation[cell];
                 openSetInformation.RemoveAt(cell);
 
-                // A coordinate is marked processed when first reached and never revisited, even if
-                // a cheaper route to it appears later.
+                // A coordinate is marked processed when first taken from the open set, which is by
+                // its cheapest route, and is never expanded again.
+                if (!processed.Add(cellInformation.Coordinate))
+                {
+                    continue;
+                }
+
                 foreach (var adjacentPosition in _board.GetNeighbors(cellInformation.Coordinate)
-                    .Where(i => !i.IsWall() && i.Coordinate.IsInRange(_board.RowCount, _board.ColumnCount) && processed.Add(i.Coordinate))
+                    .Where(i => !i.IsWall() && i.Coordinate.IsInRange(_board.RowCount, _board.ColumnCount) && !processed.Contains(i.Coordinate))
                     .Select(i => i.Coordinate))
                 {
                     var heuristicCost = adjacentPosition.GetDistance(to);
