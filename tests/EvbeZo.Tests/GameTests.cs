@@ -21,18 +21,22 @@ namespace EvbeZo.Tests
             Assert.Equal(path.Skip(1), cache.Path);
         }
 
-        [Fact]
-        public void OptimalPathGame_heads_for_the_point_cell_within_the_remaining_cycles()
+        [Theory]
+        // With cycles to spare the best route takes the 99 on the right first; with 7 left only the 9
+        // on the left, 6 + 1 away through the bomb, is in reach.
+        [InlineData("1 0 0 0 0 0 9 -2 0 0 0 0 0 0 0 0 99", 7, 6, 7)]
+        // The walled-off 5 on the right can't be reached, so the route heads for the nearer of the two
+        // 1s on the left.
+        [InlineData("0 0 0 0 0 1 1 0 0 0 -1 5", 50, 6, 2)]
+        public void OptimalPathGame_heads_for_the_point_cell_within_the_remaining_cycles(string row, int remainingNumberOfCycles,
+            int targetColumn, int distance)
         {
-            // With cycles to spare the best route takes the 99 on the right first; with 7 left only
-            // the 9 on the left, 6 + 1 away through the bomb, is in reach.
-            var board = Boards.Parse("1 0 0 0 0 0 9 -2 0 0 0 0 0 0 0 0 99");
-            var game = new OptimalPathGame(10, 20, board);
+            var game = new OptimalPathGame(10, 20, Boards.Parse(row));
 
-            var path = game.GetNextPath(new User(new Coordinate(0, 8), 0), new User(new Coordinate(0, 0), 0), 7);
+            var path = game.GetNextPath(new User(new Coordinate(0, 8), 0), new User(new Coordinate(0, 0), 0), remainingNumberOfCycles);
 
-            Assert.Equal(new[] { new Coordinate(0, 8), new Coordinate(0, 7), new Coordinate(0, 6) }, path);
-            Assert.Equal(7, path.Distance);
+            Assert.Equal(Enumerable.Range(targetColumn, 9 - targetColumn).Reverse().Select(column => new Coordinate(0, column)), path);
+            Assert.Equal(distance, path.Distance);
         }
 
         [Fact]

@@ -36,9 +36,9 @@ namespace EvbeZo.LongTermPath
 
                     var node = _shortestPathAlgorithm.Find(scoreCells[fromCell], scoreCells[toCell]);
 
-                    // Unreachable pairs get Distance 0 from the empty path, which later looks like
-                    // a free hop.
-                    scoreMatrix[toCell, fromCell] = scoreMatrix[fromCell, toCell] = node.Distance;
+                    // Unreachable pairs get the empty path; int.MaxValue keeps them out of every
+                    // cycle budget.
+                    scoreMatrix[toCell, fromCell] = scoreMatrix[fromCell, toCell] = node.Count == 0 ? int.MaxValue : node.Distance;
                 }
             });
 

@@ -79,8 +79,9 @@ namespace EvbeZo.LongTermPath
 
                         var distance = snailPath.TotalValue.Distance;
                         // Skips hops that would exceed the remaining cycles; for example, 8 spent
-                        // plus a hop of 5 with 12 cycles left is rejected.
-                        if (distance + scoreMatrix[itemIndex, j] > _overallNumberOfCycles)
+                        // plus a hop of 5 with 12 cycles left is rejected. Subtracting keeps an
+                        // unreachable hop of int.MaxValue from overflowing.
+                        if (scoreMatrix[itemIndex, j] > _overallNumberOfCycles - distance)
                         {
                             continue;
                         }
