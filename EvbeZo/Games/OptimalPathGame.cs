@@ -9,7 +9,7 @@ namespace EvbeZo.Games
     /// </summary>
     public class OptimalPathGame : IGame
     {
-        private readonly ISortTermPathFinder _shortTermPathFinder;
+        private readonly IShortTermPathFinder _shortTermPathFinder;
         private readonly ILongTermPathFinder _longTermPathFinder;
 
         public OptimalPathGame(int maxSearchDepth, int maxSearchBreadth, Board<int> board)

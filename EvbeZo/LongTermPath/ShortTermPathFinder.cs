@@ -7,7 +7,7 @@ namespace EvbeZo.LongTermPath
     /// <summary>
     /// Turns the long-term plan into the actual step-by-step route toward its first target.
     /// </summary>
-    public class ShortTermPathFinder : ISortTermPathFinder
+    public class ShortTermPathFinder : IShortTermPathFinder
     {
         private readonly IShortestPathAlgorithm _shortestPathAlgorithm;
         private readonly Board<int> _board;

@@ -1,6 +1,6 @@
 namespace EvbeZo.LongTermPath
 {
-    public interface ISortTermPathFinder
+    public interface IShortTermPathFinder
     {
         /// <summary>
         /// Expects the plan's first element to be the current position.
