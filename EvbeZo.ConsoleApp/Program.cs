@@ -9,7 +9,7 @@ namespace EvbeZo.ConsoleApp
 {
     class Program
     {
-        static readonly int[,] L = new int[27, 27];
+        static readonly int[,] _board = new int[27, 27];
         static int _myColumn;
         static int _myRow;
         static int _myScore;
@@ -27,15 +27,15 @@ namespace EvbeZo.ConsoleApp
         {
             var lines = File.ReadAllLines("input.txt");
 
-            var listA = lines[0].Split();
-            _myColumn = int.Parse(listA[0]);
-            _myRow = int.Parse(listA[1]);
-            _myScore = int.Parse(listA[2]);
+            var values = lines[0].Split();
+            _myColumn = int.Parse(values[0]);
+            _myRow = int.Parse(values[1]);
+            _myScore = int.Parse(values[2]);
 
-            listA = lines[1].Split();
-            _hisColumn = int.Parse(listA[0]);
-            _hisRow = int.Parse(listA[1]);
-            _hisScore = int.Parse(listA[2]);
+            values = lines[1].Split();
+            _hisColumn = int.Parse(values[0]);
+            _hisRow = int.Parse(values[1]);
+            _hisScore = int.Parse(values[2]);
 
             _cycle = int.Parse(lines[2]);
             _msg = lines[3];
@@ -44,10 +44,10 @@ namespace EvbeZo.ConsoleApp
             // is column j.
             for (var i = 0; i < 27; i++)
             {
-                listA = lines[i + 4].Split();
+                values = lines[i + 4].Split();
                 for (var j = 0; j < 27; j++)
                 {
-                    L[i, j] = int.Parse(listA[j]);
+                    _board[i, j] = int.Parse(values[j]);
                 }
             }
 
@@ -55,7 +55,7 @@ namespace EvbeZo.ConsoleApp
             // swapped here.
             return new State(new User(new Coordinate(_myRow, _myColumn), _myScore),
                 new User(new Coordinate(_hisRow, _hisColumn), _hisScore),
-                _cycle, new Board<int>(L), _msg);
+                _cycle, new Board<int>(_board), _msg);
         }
 
         static void Play(State state)
@@ -79,14 +79,14 @@ namespace EvbeZo.ConsoleApp
             var game = new GameCachingDecorator(new OptimalPathGame(10, 20, state.Board), cache, state.Board);
 
             // Turns left come from a 100-turn game; for example, cycle 37 leaves 63.
-            var nextMove = game.GetNextPath(state.Me, state.Other, 100 - state.Cycle);
+            var nextPath = game.GetNextPath(state.Me, state.Other, 100 - state.Cycle);
 
             // Measured before printing, so the saved time covers only deserializing and move
             // search.
             cache.TimeElapsed = timer.Elapsed;
 
             // The first two path points give the move to print, in lower case.
-            Console.WriteLine(nextMove[0].NextMove(nextMove[1]).ToString().ToLower());
+            Console.WriteLine(nextPath[0].NextMove(nextPath[1]).ToString().ToLower());
             // Write rather than WriteLine, so the saved state is the last output, with no trailing
             // newline.
             Console.Write(JsonConvert.SerializeObject(cache));
