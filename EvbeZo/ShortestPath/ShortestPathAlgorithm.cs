@@ -38,9 +38,9 @@ namespace EvbeZo.ShortestPath
                 // Sort places the lowest estimated total last, so removing the last element takes
                 // the best node.
                 openSetInformation.Sort();
-                var cell = openSetInformation.Count - 1;
-                var cellInformation = openSetInformation[cell];
-                openSetInformation.RemoveAt(cell);
+                var lastItemIndex = openSetInformation.Count - 1;
+                var cellInformation = openSetInformation[lastItemIndex];
+                openSetInformation.RemoveAt(lastItemIndex);
 
                 // A coordinate is marked processed when first taken from the open set, which is by
                 // its cheapest route, and is never expanded again.
@@ -55,17 +55,17 @@ namespace EvbeZo.ShortestPath
                 {
                     var heuristicCost = adjacentPosition.GetDistance(to);
                     var addedDistance = _board[adjacentPosition].AddedDistance();
-                    var costSoFar = new ShortestPathNode(cellInformation.DistanceFromStart + addedDistance, heuristicCost,
+                    var adjacentNode = new ShortestPathNode(cellInformation.DistanceFromStart + addedDistance, heuristicCost,
                         adjacentPosition) {Parent = cellInformation};
 
                     // Returns as soon as the target is generated as a neighbour rather than when
                     // it is expanded.
                     if (heuristicCost == 0)
                     {
-                        return new ShortestPathCoordinates(costSoFar);
+                        return new ShortestPathCoordinates(adjacentNode);
                     }
 
-                    openSetInformation.Add(costSoFar);
+                    openSetInformation.Add(adjacentNode);
                 }
             }
 

@@ -7,14 +7,14 @@ namespace EvbeZo.ShortestPath
     /// </summary>
     public class ShortestPathNode : IComparable<ShortestPathNode>
     {
-        private readonly int _weakness;
+        private readonly int _estimatedDistance;
         public ShortestPathNode(
             int distanceFromStart,
             int distanceToEnd,
             Coordinate coordinate)
         {
             DistanceFromStart = distanceFromStart;
-            _weakness = DistanceFromStart + distanceToEnd;
+            _estimatedDistance = DistanceFromStart + distanceToEnd;
             Coordinate = coordinate;
         }
         public ShortestPathNode Parent { get; set; }
@@ -25,6 +25,6 @@ namespace EvbeZo.ShortestPath
         /// Comparison is reversed, so an ascending sort puts the smallest priority at the end.
         /// </summary>
         public int CompareTo(ShortestPathNode? other)
-            => other._weakness.CompareTo(_weakness);
+            => other._estimatedDistance.CompareTo(_estimatedDistance);
     }
 }
