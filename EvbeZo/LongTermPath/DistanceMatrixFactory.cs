@@ -21,7 +21,7 @@ namespace EvbeZo.LongTermPath
         public int[,] Create(IEnumerable<Coordinate> coordinates)
         {
             var scoreCells = coordinates as Coordinate[] ?? coordinates.ToArray();
-            var scoreMatrix = new int[scoreCells.Length, scoreCells.Length];
+            var distanceMatrix = new int[scoreCells.Length, scoreCells.Length];
             // Each row only writes cells where toCell <= fromCell plus their mirror, so parallel
             // iterations never write the same cell.
             Parallel.For(0, scoreCells.Length, fromCell =>
@@ -30,21 +30,21 @@ namespace EvbeZo.LongTermPath
                 {
                     if (fromCell == toCell)
                     {
-                        scoreMatrix[fromCell, fromCell] = 0;
+                        distanceMatrix[fromCell, fromCell] = 0;
                         continue;
                     }
 
-                    var node = _shortestPathAlgorithm.Find(scoreCells[fromCell], scoreCells[toCell]);
+                    var path = _shortestPathAlgorithm.Find(scoreCells[fromCell], scoreCells[toCell]);
 
                     // Unreachable pairs get the empty path; int.MaxValue keeps them out of every
                     // cycle budget.
-                    scoreMatrix[toCell, fromCell] = scoreMatrix[fromCell, toCell] = node.Count == 0 ? int.MaxValue : node.Distance;
+                    distanceMatrix[toCell, fromCell] = distanceMatrix[fromCell, toCell] = path.Count == 0 ? int.MaxValue : path.Distance;
                 }
             });
 
 
 
-            return scoreMatrix;
+            return distanceMatrix;
         }
     }
 }

@@ -41,10 +41,10 @@ namespace EvbeZo.LongTermPath
 
             // Maps each coordinate to its matrix row; keys must be distinct, which holds because
             // the start is only added when not already present.
-            var indeces = scoreCells.Select((coordinate, index) => (coordinate, index))
+            var indices = scoreCells.Select((coordinate, index) => (coordinate, index))
                 .ToDictionary(i => i.coordinate, i => i.index);
 
-            var scoreMatrix = _distanceMatrixFactory.Create(scoreCells);
+            var distanceMatrix = _distanceMatrixFactory.Create(scoreCells);
             var allSnailPaths = new List<SnailPath> { new SnailPath(startingPoint) };
             var roundSnailPaths = allSnailPaths;
             var snailPaths = new List<SnailPath>();
@@ -65,7 +65,7 @@ namespace EvbeZo.LongTermPath
                     var lastItemIndex = snailPaths.Count - 1;
                     var snailPath = snailPaths[lastItemIndex];
                     snailPaths.RemoveAt(lastItemIndex);
-                    var itemIndex = indeces[snailPath.Coordinate];
+                    var itemIndex = indices[snailPath.Coordinate];
                     var extendedPathCount = 0;
                     for (var j = 0; j < scoreCells.Count; j++)
                     {
@@ -81,13 +81,13 @@ namespace EvbeZo.LongTermPath
                         // Skips hops that would exceed the remaining cycles; for example, 8 spent
                         // plus a hop of 5 with 12 cycles left is rejected. Subtracting keeps an
                         // unreachable hop of int.MaxValue from overflowing.
-                        if (scoreMatrix[itemIndex, j] > _overallNumberOfCycles - distance)
+                        if (distanceMatrix[itemIndex, j] > _overallNumberOfCycles - distance)
                         {
                             continue;
                         }
 
                         extendedPathCount++;
-                        var snailPathValue = new SnailPathValue(_board[targetCoordinate].Value, scoreMatrix[itemIndex, j]);
+                        var snailPathValue = new SnailPathValue(_board[targetCoordinate].Value, distanceMatrix[itemIndex, j]);
                         var newSnailPath = new SnailPath(targetCoordinate, snailPathValue, snailPath);
                         roundSnailPaths.Add(newSnailPath);
                     }

@@ -28,26 +28,26 @@ namespace EvbeZo.LongTermPath
                 throw new ArgumentOutOfRangeException(nameof(longTermPath), $"Invalid {longTermPath}");
             }
 
-            var my = longTermPath[0];
+            var myCoordinate = longTermPath[0];
             if (longTermPath.Count < 2)
             {
                 // With no target, steps to the highest-valued neighbour, which could be a wall if
                 // all neighbours are walls.
                 return new Path<Coordinate>(
-                    new[] { my, _board.GetNeighbors(my).OrderBy(i => i.Value).Last().Coordinate },
+                    new[] { myCoordinate, _board.GetNeighbors(myCoordinate).OrderBy(i => i.Value).Last().Coordinate },
                     1);
             }
 
-            var node = _shortestPathAlgorithm.Find(longTermPath[0], longTermPath[1]);
+            var path = _shortestPathAlgorithm.Find(longTermPath[0], longTermPath[1]);
             // The same fallback applies when no route to the first target is found.
-            if (node.Count < 2)
+            if (path.Count < 2)
             {
                 return new Path<Coordinate>(
-                    new[] { my, _board.GetNeighbors(my).OrderBy(i => i.Value).Last().Coordinate },
+                    new[] { myCoordinate, _board.GetNeighbors(myCoordinate).OrderBy(i => i.Value).Last().Coordinate },
                     1);
             }
 
-            return node;
+            return path;
         }
     }
 }

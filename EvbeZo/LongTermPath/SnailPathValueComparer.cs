@@ -8,17 +8,17 @@ namespace EvbeZo.LongTermPath
     /// </summary>
     public class SnailPathValueComparer : IComparer<SnailPath>
     {
-        private readonly int _ascending;
+        private readonly int _sign;
         public SnailPathValueComparer(bool ascending)
         {
-            _ascending = ascending ? 1 : -1;
+            _sign = ascending ? 1 : -1;
         }
 
         /// <summary>
         /// Throws if x is null.
         /// </summary>
         public int Compare(SnailPath? x, SnailPath? y)
-            => _ascending
+            => _sign
                * x?.TotalNormalizedScore.CompareTo(y?.TotalNormalizedScore)
         ?? throw new NullReferenceException();
     }
