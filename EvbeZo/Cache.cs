@@ -11,16 +11,16 @@ namespace EvbeZo
         public System.TimeSpan TimeElapsed { get; set; }
         public IEnumerable<Coordinate> Path { get; set; }
 
-        public bool TryGetNextCoordinate(out IEnumerable<Coordinate> coordinate)
+        public bool TryGetNextCoordinate(out IEnumerable<Coordinate> path)
         {
             if (Path == null || !Path.Any())
             {
-                coordinate = null;
+                path = null;
                 return false;
             }
 
             // Returns the stored sequence itself, not a copy.
-            coordinate = Path;
+            path = Path;
             return true;
         }
 

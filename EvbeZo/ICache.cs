@@ -7,7 +7,7 @@ namespace EvbeZo
         /// <summary>
         /// Returns false when there is no remaining route.
         /// </summary>
-        bool TryGetNextCoordinate(out IEnumerable<Coordinate> coordinate);
+        bool TryGetNextCoordinate(out IEnumerable<Coordinate> path);
         void SetPath(IEnumerable<Coordinate> path);
     }
 }

@@ -22,9 +22,9 @@ namespace EvbeZo.Games
         public IPath<Coordinate> GetNextPath(User me, User opponent, int remainingNumberOfCycles)
         {
             Coordinate[]? path = null;
-            if (_cache.TryGetNextCoordinate(out var coordinate))
+            if (_cache.TryGetNextCoordinate(out var cachedPath))
             {
-                var cachedAnswer = coordinate.ToArray();
+                var cachedAnswer = cachedPath.ToArray();
                 // The first element is treated as the current position, so at least two elements
                 // are needed to have a next step.
                 if (cachedAnswer.Length > 1 && _board[cachedAnswer[1]].Value > 0)
