@@ -15,6 +15,6 @@ namespace EvbeZo.Extensions
         /// A bomb costs 6 steps in path costs, so routes avoid it unless detours are longer.
         /// </summary>
         public static int AddedDistance(this Cell<int> cell)
-            => cell.Value == -2 ? 6 : 1;
+            => cell.IsBomb() ? 6 : 1;
     }
 }
