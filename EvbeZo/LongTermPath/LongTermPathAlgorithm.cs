@@ -45,8 +45,7 @@ namespace EvbeZo.LongTermPath
                 .ToDictionary(i => i.coordinate, i => i.index);
 
             var distanceMatrix = _distanceMatrixFactory.Create(scoreCells);
-            var allSnailPaths = new List<SnailPath> { new SnailPath(startingPoint) };
-            var roundSnailPaths = allSnailPaths;
+            var roundSnailPaths = new List<SnailPath> { new SnailPath(startingPoint) };
             var snailPaths = new List<SnailPath>();
             var currentSearchDepth = 0;
             var comparer = new SnailPathValueComparer(false);

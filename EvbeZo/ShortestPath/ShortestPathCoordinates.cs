@@ -23,7 +23,7 @@ namespace EvbeZo.ShortestPath
             _lazyList = new Lazy<List<Coordinate>>(
                 () =>
                 {
-                    var current = (ShortestPathNode?)cellInformation;
+                    var current = cellInformation;
                     var result = new List<Coordinate>();
                     while (current != null)
                     {
